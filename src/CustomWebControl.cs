@@ -7,6 +7,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
 
+[assembly: WebResource("CustomWebControl.CustomWebControl.js", "text/javascript")]
+
 namespace CustomWebControl
 {
     /// <summary>
